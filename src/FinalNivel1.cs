@@ -1,0 +1,50 @@
+using UnityEngine;
+
+public class FinalNivel1 : MonoBehaviour {
+
+
+	private GUISkin newSkin;
+	
+	void OnGUI()
+	{
+		GUI.skin = this.newSkin;
+		Time.timeScale = 0.0f;
+		FinalLevel();
+	}
+	
+	public void FinalLevel()
+	{
+		GUI.skin = newSkin;
+		GUIStyle style = new GUIStyle();
+		style.fontSize = (int) (0.03f * Screen.width);
+		style.normal.textColor = Color.white;
+		style.alignment=TextAnchor.MiddleCenter;
+
+		GUI.BeginGroup(new Rect((Screen.width/2 - Screen.width/4), Screen.height/2 - Screen.height/4, (Screen.width/2),
+		                        Screen.height/2 ) );
+
+		GUI.Box(new Rect(0f, 0f, Screen.width/2, Screen.height/2), "");
+		
+		
+		GUI.Label (new Rect(((Screen.width)/12), ((Screen.height)/12), (Screen.width)/3, ((Screen.height)/12)), "LEVEL COMPLETED", style);
+		
+		
+		if (GUI.Button (new Rect ((Screen.width)/12, (3f*(Screen.height)/12f), (Screen.width)/3, (Screen.height)/12), "NEXT LEVEL")) 
+			
+		{
+			GUI.Label(new Rect(Screen.width - (0.18f * Screen.width), (0.01f * Screen.height), (0.1f * Screen.width), 
+			                   (0.1f * Screen.height)), "Loading...", style);
+
+			Time.timeScale = 1;
+			PropiedadesNivel.inPause=false;
+			Application.LoadLevel(GameStatus.gameStatus.nivelActual+1);//Load level.
+			Debug.Log("nextLevel"); 
+		}
+
+		
+		
+		GUI.EndGroup();
+		
+		
+	}
+}

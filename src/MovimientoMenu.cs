@@ -1,0 +1,23 @@
+/// <summary>
+/// Caches the object's Animator in Awake, then sets its integer parameter estadoAnimacion to one
+/// once in Start.
+/// </summary>
+public class MovimientoMenu : UnityEngine.MonoBehaviour
+{
+    private UnityEngine.Animator animator;
+    public MovimientoMenu()
+    {
+    }
+    private void Awake()
+    {
+        animator = GetComponent<UnityEngine.Animator>();
+    }
+    private void Start()
+    {
+        // Unity runs Awake before Start, so animator is already assigned here.
+        animator.SetInteger("estadoAnimacion", 1);
+    }
+    private void Update()
+    {
+    }
+}
