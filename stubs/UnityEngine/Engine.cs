@@ -70,7 +70,7 @@ namespace UnityEngine
 	{
 	}
 
-	public class AudioSource : Behaviour
+	public class AudioSource : Component
 	{
 		public float volume = 1f;
 
@@ -80,7 +80,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class Camera : Behaviour
+	public class Camera : Component
 	{
 		public bool orthographic;
 		public float orthographicSize = 5f;
@@ -88,7 +88,7 @@ namespace UnityEngine
 		public static Camera main { get { return Host.Objects.Find(o => o.tag == "MainCamera" && o.GetComponent<Camera>() != null)?.GetComponent<Camera>(); } }
 	}
 
-	public class Animator : Behaviour
+	public class Animator : Component
 	{
 		readonly Dictionary<string, int> enteros = new Dictionary<string, int>();
 		public void SetInteger(string name, int value) { enteros[name] = value; }
@@ -117,7 +117,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class GUIText : Behaviour
+	public class GUIText : Component
 	{
 		public string text;
 	}

@@ -20,7 +20,6 @@ namespace UnityEngine
 		static Vector3 Cross(Vector3 a, Vector3 b) { return new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x); }
 		internal Vector3 normalized { get { float m = Mathf.Sqrt(x * x + y * y + z * z); return m > 0 ? this * (1 / m) : this; } }
 		internal static Vector3 CrossNormalized(Vector3 a, Vector3 b) { return Cross(a, b).normalized; }
-		public override string ToString() { return "(" + x + ", " + y + ", " + z + ")"; }
 	}
 
 	public struct Quaternion
