@@ -101,7 +101,7 @@ public class ControlPrueba01 : MonoBehaviour
                     }
                     // Lifting the finger stops input. A touch in the Moved phase leaves inputX as
                     // it was.
-                    if (t.phase == TouchPhase.Ended)
+                    if (t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled)
                     {
                         inputX = 0;
                     }
@@ -112,11 +112,17 @@ public class ControlPrueba01 : MonoBehaviour
                     {
                         inputX = 1;
                     }
-                    if (t.phase == TouchPhase.Ended)
+                    if (t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled)
                     {
                         inputX = 0;
                     }
                 }
+            }
+            // A finger that slid out of the left quarter ends outside it; only a jump touch ends
+            // in the right quarter.
+            else if (t.position[0] <= 0.75f*Screen.width && (t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled))
+            {
+                inputX = 0;
             }
         }
         Vector3 vctMov = getVectorMovimiento(inputX);

@@ -47,6 +47,13 @@ public class JugadorTests : Juego
 		Assert.Equal(1f, control.getVelocidadHorizontalDeseada());
 		Tocar(100, 500, TouchPhase.Moved);
 		Assert.Equal(1f, control.getVelocidadHorizontalDeseada());
+		Tocar(900, 300, TouchPhase.Ended);
+		Assert.Equal(1f, control.getVelocidadHorizontalDeseada());
+		Tocar(500, 500, TouchPhase.Ended);
+		Assert.Equal(0f, control.getVelocidadHorizontalDeseada());
+		Tocar(100, 100, TouchPhase.Began);
+		Tocar(100, 100, TouchPhase.Canceled);
+		Assert.Equal(0f, control.getVelocidadHorizontalDeseada());
 
 		Tocar(900, 300, TouchPhase.Began);
 		Assert.True(jugador.transform.position.y > 0);
