@@ -25,15 +25,15 @@ public class MovimientoPlataforma : MonoBehaviour
 		this.PlatformTransform = this.transform;
 		this.InitialPlatformPosition = this.PlatformTransform.position;
 
-		this.ReferencePingPongHPosition = Math.Abs(this.PlatformTransform.position.x);
-		this.ReferencePingPongVPosition = Math.Abs(this.PlatformTransform.position.y);
+		this.ReferencePingPongHPosition = this.PlatformTransform.position.x;
+		this.ReferencePingPongVPosition = this.PlatformTransform.position.y;
 	}
 	
 	private void Update()
 	{
 		if(Circular==false){
 			//Desplaz. Horizontal
-			this.WalkedDistanceH = Math.Abs(Math.Abs(this.PlatformTransform.position.x) - this.ReferencePingPongHPosition);
+			this.WalkedDistanceH = Math.Abs(this.PlatformTransform.position.x - this.ReferencePingPongHPosition);
 			
 			if(this.MaxRecorridoPingPong != -1.0f
 				&& this.WalkedDistanceH >= this.MaxRecorridoPingPong)
@@ -47,11 +47,11 @@ public class MovimientoPlataforma : MonoBehaviour
 					this.SentidoH = DireccionH.Derecha;
 				}
 					
-				this.ReferencePingPongHPosition = Math.Abs(this.PlatformTransform.position.x);
+				this.ReferencePingPongHPosition = this.PlatformTransform.position.x;
 			}
 			
 			//Desplaz. Vertical
-			this.WalkedDistanceV = Math.Abs(Math.Abs(this.PlatformTransform.position.y) - this.ReferencePingPongVPosition);
+			this.WalkedDistanceV = Math.Abs(this.PlatformTransform.position.y - this.ReferencePingPongVPosition);
 			
 			if(this.MaxRecorridoPingPong != -1.0f
 				&& this.WalkedDistanceV >= this.MaxRecorridoPingPong)
@@ -66,7 +66,7 @@ public class MovimientoPlataforma : MonoBehaviour
 					this.SentidoV = DireccionV.Abajo;
 				}
 				
-				this.ReferencePingPongVPosition = Math.Abs(this.PlatformTransform.position.y);
+				this.ReferencePingPongVPosition = this.PlatformTransform.position.y;
 			}
 			if(this.SentidoH == DireccionH.Izquierda)
 			{

@@ -120,6 +120,10 @@ public class JugadorTests : Juego
 		v.VelocidadH = 0;
 		v.VelocidadV = 6;
 		v.MaxRecorridoPingPong = 3;
+		MovimientoPlataforma cero = Objeto("Cero", "Untagged", -1, -1).AddComponent<MovimientoPlataforma>();
+		cero.VelocidadH = 6;
+		cero.VelocidadV = 6;
+		cero.MaxRecorridoPingPong = 3;
 		Host.Frame(20);
 		Assert.InRange(h.transform.position.x, 11.9f, 12.1f);
 		Assert.InRange(v.transform.position.y, 3.9f, 4.1f);
@@ -129,6 +133,8 @@ public class JugadorTests : Juego
 		Host.Frame(30);
 		Assert.InRange(h.transform.position.x, 10.2f, 10.7f);
 		Assert.InRange(v.transform.position.y, 2.2f, 2.7f);
+		Assert.InRange(cero.transform.position.x, -0.8f, -0.3f);
+		Assert.InRange(cero.transform.position.y, -0.8f, -0.3f);
 
 		jugador.transform.position = h.transform.position;
 		Tocar(h.gameObject, jugador, "OnTriggerStay");
