@@ -10,7 +10,7 @@ public class MovimientoPlataforma : MonoBehaviour
 	public float MaxRecorridoPingPong = 5.0f;
 	public bool Circular = false;
 	public float RadioCircular = 1.0f;
-	public float VelocidadCircular = 2.0f;
+	public float VelocidadCircular = 120.0f; // grados por segundo
 	public DireccionH SentidoCircular = DireccionH.Derecha;
 	
 	private Transform PlatformTransform;
@@ -91,7 +91,7 @@ public class MovimientoPlataforma : MonoBehaviour
 			if(this.SentidoCircular==DireccionH.Derecha){
 				forzadorSentido = -1;
 			}
-			this.PlatformTransform.RotateAround(new Vector3(this.InitialPlatformPosition.x-this.RadioCircular, this.InitialPlatformPosition.y, 0f), new Vector3(0f, 0f, 1f), Math.Abs(this.VelocidadCircular)*forzadorSentido);
+			this.PlatformTransform.RotateAround(new Vector3(this.InitialPlatformPosition.x-this.RadioCircular, this.InitialPlatformPosition.y, 0f), new Vector3(0f, 0f, 1f), Math.Abs(this.VelocidadCircular)*forzadorSentido*Time.deltaTime);
 			this.PlatformTransform.LookAt(new Vector3(this.InitialPlatformPosition.x-this.RadioCircular, this.InitialPlatformPosition.y, 100000000f));
 		}
 	}

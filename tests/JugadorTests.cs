@@ -154,6 +154,9 @@ public class JugadorTests : Juego
 		Host.Frame(45);
 		Assert.InRange(c.transform.position.x, 8.99f, 9.01f);
 		Assert.InRange(c.transform.position.y, 3.99f, 4.01f);
+		Time.timeScale = 0;
+		Host.Frame(10);
+		Assert.InRange(c.transform.position.x, 8.99f, 9.01f);
 	}
 
 	[Fact]
