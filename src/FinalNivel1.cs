@@ -38,6 +38,7 @@ public class FinalNivel1 : MonoBehaviour {
 			Time.timeScale = 1;
 			PropiedadesNivel.inPause=false;
 			Application.LoadLevel(GameStatus.gameStatus.nivelActual+1);//Load level.
+			Destroy(this); // so no later OnGUI pass stops time again
 			Debug.Log("nextLevel"); 
 		}
 

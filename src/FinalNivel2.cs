@@ -34,6 +34,7 @@ public class FinalNivel2 : MonoBehaviour {
 			Time.timeScale = 1;
 			PropiedadesNivel.inPause=false;
 			Application.LoadLevel(0);
+			Destroy(this); // so no later OnGUI pass stops time again
 			Debug.Log("A MENU"); 
 		}
 		

@@ -23,6 +23,7 @@ public class PauseMenu : MonoBehaviour {
 	        PropiedadesNivel.inPause = false;
 			GameStatus.gameStatus.vidas=5;
 			Application.LoadLevel(GameStatus.gameStatus.nivelActual);			
+			Destroy(this); // so no later OnGUI pass stops time again
 		}
 
 		//1º opc
@@ -62,6 +63,7 @@ public class PauseMenu : MonoBehaviour {
 			Time.timeScale = 1;
 	        PropiedadesNivel.inPause = false;
 			Application.LoadLevel(0);			
+			Destroy(this);
 			Debug.Log ("menu principal");
 		}
 			

@@ -76,6 +76,7 @@ public class NivelTests : Juego
 		Host.Frame();
 		Pulsar("MAIN MENU");
 		Assert.Equal(0, Application.loadedLevel);
+		Assert.Equal(1f, Time.timeScale);
 		Assert.False(PropiedadesNivel.inPause);
 
 		Cargar(1);
@@ -212,5 +213,6 @@ public class NivelTests : Juego
 		Assert.True(Dibujado("MORE LEVELS SOON"));
 		Pulsar("THANKS FOR PLAY");
 		Assert.Equal(0, Application.loadedLevel);
+		Assert.Equal(1f, Time.timeScale);
 	}
 }
