@@ -1,16 +1,15 @@
+using UnityEngine;
+
 /// <summary>
 /// Caches the object's Animator in Awake, then sets its integer parameter estadoAnimacion to one
 /// once in Start.
 /// </summary>
-public class MovimientoMenu : UnityEngine.MonoBehaviour
+public class MovimientoMenu : MonoBehaviour
 {
-    private UnityEngine.Animator animator;
-    public MovimientoMenu()
-    {
-    }
+    private Animator animator;
     private void Awake()
     {
-        animator = GetComponent<UnityEngine.Animator>();
+        animator = GetComponent<Animator>();
     }
     private void Start()
     {
