@@ -56,9 +56,9 @@ public class EnemyCMovimiento : MonoBehaviour {
 			velocidadHorizontal = velocidadAndar * inputX;
 		}
 
-		float velocidadXSuavizada = velocidadHorizontal - velocidadActualX;
+		float diferenciaEntreVelocidades = velocidadHorizontal - velocidadActualX;
 
-		velocidadActualX += velocidadXSuavizada * suavizadoMovimientoHorizontal * Time.deltaTime;
+		velocidadActualX += diferenciaEntreVelocidades * suavizadoMovimientoHorizontal * Time.deltaTime;
 
 		float deltaX = velocidadActualX * Time.deltaTime;
 		
@@ -237,7 +237,7 @@ public class EnemyCMovimiento : MonoBehaviour {
 		{
 			isShooting = true;
 			
-			Vector3 posicionPlayer = transform.position;
+			Vector3 posicionDisparo = transform.position;
 
 			if (GameStatus.gameStatus.sonidos)
 			{
@@ -245,19 +245,19 @@ public class EnemyCMovimiento : MonoBehaviour {
 			}
 			if (orientacion == 0)
 			{
-				posicionPlayer.x = posicionPlayer.x - 1.0f;
-				posicionPlayer.y = posicionPlayer.y + 2.0f;
+				posicionDisparo.x = posicionDisparo.x - 1.0f;
+				posicionDisparo.y = posicionDisparo.y + 2.0f;
 				
-				UnityEngine.Object fireBall = Instantiate(bolaFuegoIzq, posicionPlayer, transform.rotation);
+				Object fireBall = Instantiate(bolaFuegoIzq, posicionDisparo, transform.rotation);
 				
 				Destroy(fireBall, 2.0f);
 			}
 			else
 			{
-				posicionPlayer.x = posicionPlayer.x + 1.0f;
-				posicionPlayer.y = posicionPlayer.y + 2.0f;
+				posicionDisparo.x = posicionDisparo.x + 1.0f;
+				posicionDisparo.y = posicionDisparo.y + 2.0f;
 				
-				UnityEngine.Object fireBall = Instantiate(bolaFuegoDer, posicionPlayer, transform.rotation);
+				Object fireBall = Instantiate(bolaFuegoDer, posicionDisparo, transform.rotation);
 				
 				Destroy(fireBall, 2.0f);
 			}
