@@ -42,8 +42,7 @@ public class BolaFuegoDer : MonoBehaviour
             other.SendMessage("Die", SendMessageOptions.DontRequireReceiver);
             // Removal waits 0.2 seconds, so the position change below takes effect first.
             Destroy(this.gameObject,0.2f);
-            Vector3 posRelativa;
-            posRelativa = new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z);
+            Vector3 posRelativa = this.transform.position;
             posRelativa.x += 0.2f;
             posRelativa.z = -5;
             this.transform.position = posRelativa;
