@@ -14,7 +14,7 @@ public class ControlPrueba01 : MonoBehaviour
     public CharacterController controller;
     public float velocidadActualX;
     public float velocidadActualY;
-    private CollisionFlags choqueTecho;
+    private CollisionFlags choques;
     private bool haChocado;
     private float inputX;
     private float desplazamientoAutomaticoX;
@@ -63,15 +63,15 @@ public class ControlPrueba01 : MonoBehaviour
         else
         {
             
-            // choqueTecho holds the flags from the previous frame's Move, so hits are handled one
+            // choques holds the flags from the previous frame's Move, so hits are handled one
             // frame late. Vertical speed is zeroed only on the first ceiling contact.
-            if(haChocado==false&& (choqueTecho & CollisionFlags.Above) != 0)
+            if(haChocado==false&& (choques & CollisionFlags.Above) != 0)
             {
                 haChocado = true;
                 velocidadActualY = 0;
             }
 
-            if (haChocado == false && (choqueTecho & CollisionFlags.Sides) != 0)
+            if (haChocado == false && (choques & CollisionFlags.Sides) != 0)
             {
                 velocidadActualX = 0;
                 chocando = true;
@@ -126,7 +126,7 @@ public class ControlPrueba01 : MonoBehaviour
             }
         }
         Vector3 vctMov = getVectorMovimiento(inputX);
-        choqueTecho = controller.Move(vctMov);
+        choques = controller.Move(vctMov);
     }
     private Vector3 getVectorMovimiento(float inputX)
     {
@@ -137,7 +137,7 @@ public class ControlPrueba01 : MonoBehaviour
         // and the move keeps pressing down, which keeps isGrounded true.
         velocidadActualY -= gravedad * Time.deltaTime;
         float movimientoX = velocidadActualX * Time.deltaTime + desplazamientoAutomaticoX;
-        float movimientoY = Time.deltaTime*velocidadActualY+ 0* gravedad + Time.deltaTime * Time.deltaTime;
+        float movimientoY = Time.deltaTime*velocidadActualY + Time.deltaTime * Time.deltaTime;
         return new Vector3(movimientoX, movimientoY, 0);
     }
     public float GetVelocidadHorizontal()
