@@ -10,8 +10,8 @@ public class clickToHideBanner : MonoBehaviour {
     private AdmobVNTIS admobv;
     
     void Start() {
-        // If the named object or the component is missing, admobv is left null; the other handlers
-        // repeat this same lookup.
+        // If the component is missing, admobv is left null; if the named object is missing, this
+        // line throws. The other handlers repeat this same lookup.
         admobv = (AdmobVNTIS) GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");
     }
 

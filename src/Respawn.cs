@@ -35,7 +35,7 @@ public class Respawn : MonoBehaviour
 		{
 			return;
 		}
-        // Don't switch if the current checkpoint is already the current one
+        // Don't switch if this checkpoint is already the current one
         if (currentRespawn != this)
         {
             Vector3 position = other.transform.position;
